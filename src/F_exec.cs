@@ -34,6 +34,7 @@ namespace TimerFTP
             }
             else
             {
+                f.Dispose();
                 this.Close();
                 return;
             }

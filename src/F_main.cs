@@ -703,7 +703,8 @@ namespace TimerFTP
 			// do not start another job on top of it.
 			flgShowDialog = true;
             F_exec frm = new F_exec(filedata, ftp_info);
-            frm.ShowDialog();
+            // F_exec closes (and so disposes) itself when the licence is refused: nothing runs then.
+            if (!frm.IsDisposed) frm.ShowDialog();
             flgShowDialog = false;
 			SetComboBox(dateComboBox.SelectedIndex);
             SetListView();

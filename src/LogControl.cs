@@ -63,14 +63,14 @@ namespace TimerFTP
                 {
                     // Takes the first 11 characters of the name, e.g. "NG_yyyyMMdd", then strips
                     // "NG_" and inserts slashes to get "yyyy/MM/dd".
-                    date = file.Substring(file.LastIndexOf('\\')+1, 11).Replace("NG_", "");
+                    date = Path.GetFileName(file).Substring(0, 11).Replace("NG_", "");
                     date = date.Insert(4, "/");
                     date = date.Insert(7, "/");
                 }
                 else
                 {
                     //拡張子を除いて最後の8文字を取り出して日付表記に変更
-                    date = file.Substring(file.LastIndexOf('\\') + 1, 8);
+                    date = Path.GetFileName(file).Substring(0, 8);
                     date = date.Insert(4, "/");
                     date = date.Insert(7, "/");
                     date += " 23:59:59";

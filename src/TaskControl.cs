@@ -85,7 +85,7 @@ namespace TimerFTP
             {
                 // File names must begin with fourteen date-time digits. They are split 4-2-2-2-2-2
                 // into "yyyy/MM/dd HH:mm:ss" form for parsing.
-                strDateTime = _filename.Substring(_filename.LastIndexOf('\\') + 1, 14);
+                strDateTime = Path.GetFileName(_filename).Substring(0, 14);
                 strDateTime = strDateTime.Substring(0, 4) + "/" + strDateTime.Substring(4, 2) + "/" + strDateTime.Substring(6, 2) + " "
                     + strDateTime.Substring(8, 2) + ":" + strDateTime.Substring(10, 2) + ":" + strDateTime.Substring(12, 2);
                 // Files whose prefix does not parse as a date are kept.
