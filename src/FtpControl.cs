@@ -115,8 +115,9 @@ namespace TimerFTP
             catch (WebException ex)
             {
                 if (ex.Status == WebExceptionStatus.Timeout) return TIMEOUT_MESSAGE;
+                // 接続できなかったときも Mono は応答を返すが、その説明は空になる
                 FtpWebResponse res = ex.Response as FtpWebResponse;
-                if (res != null) return "エラー(" + res.StatusDescription.Trim() + ")";
+                if (res != null && res.StatusDescription != null) return "エラー(" + res.StatusDescription.Trim() + ")";
                 return "エラー(" + ex.Message + ")";
             }
             catch (Exception ex)

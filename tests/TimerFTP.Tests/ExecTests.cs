@@ -82,6 +82,11 @@ namespace TimerFTP.Tests
                     Exec.Run(AppFiles.Today + "090000", info, valid);
                     Assert.StartsWith("エラー(530", AppFiles.LogDetails("失敗").Last());
 
+                    // a server that does not answer
+                    AppFiles.WriteSchedule(AppFiles.Today + "085000_FTP3.xml", null, new[] { "371", "ftp://127.0.0.1:1/", "del", "x" });
+                    Exec.Run(AppFiles.Today + "085000", new[] { "", "", "閉じた;127.0.0.1:1;u;p" }, valid);
+                    Assert.Equal("エラー(Unable to connect to the remote server)", AppFiles.LogDetails("失敗").Last());
+
                     // a missing local file: no connection is made
                     int sessions = ftp.Output.Split('\n').Count(l => l.Contains("session opened"));
                     AppFiles.WriteSchedule(AppFiles.Today + "091000_FTP1.xml", null, new[] { "170", ftp.Url, "up_file", "/nonexistent/a.txt" });
@@ -105,7 +110,7 @@ namespace TimerFTP.Tests
                         new[] { "173", ftp.Url, "new_dir", "x" }, new[] { "171", ftp.Url, "del", "y" });
                     Exec.Run(AppFiles.Today + "094000", info, DateTime.MinValue);
                     Assert.Equal(new[] { "ライセンスの有効期限が過ぎているため、予定を実行できませんでした。", "ライセンスの有効期限が過ぎているため、予定を実行できませんでした。" },
-                        AppFiles.LogDetails("失敗").Skip(4));
+                        AppFiles.LogDetails("失敗").Skip(5));
                 });
             }
         }
