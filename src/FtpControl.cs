@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Text.RegularExpressions;
@@ -103,18 +104,19 @@ namespace TimerFTP
         /// </summary>
         private string Execute(string url, string method, Action<FtpWebRequest> prepare)
         {
+            FtpWebRequest req = null;
+            Stopwatch watch = Stopwatch.StartNew();
             try
             {
-                FtpWebRequest req = CreateRequest(url, method);
+                req = CreateRequest(url, method);
                 if (prepare != null) prepare(req);
-                using (FtpWebResponse res = (FtpWebResponse)req.GetResponse())
-                {
-                }
+                req.GetResponse().Close();
                 return "";
             }
             catch (WebException ex)
             {
-                if (ex.Status == WebExceptionStatus.Timeout) return TIMEOUT_MESSAGE;
+                // Mono は応答のないまま Timeout を過ぎた要求を ReceiveFailure で返す
+                if (ex.Status == WebExceptionStatus.Timeout || watch.ElapsedMilliseconds >= req.Timeout) return TIMEOUT_MESSAGE;
                 // 接続できなかったときも Mono は応答を返すが、その説明は空になる
                 FtpWebResponse res = ex.Response as FtpWebResponse;
                 if (res != null && res.StatusDescription != null) return "エラー(" + res.StatusDescription.Trim() + ")";

@@ -1,6 +1,10 @@
 using System;
 using System.IO;
+using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using Xunit;
 
 namespace TimerFTP.Tests
@@ -113,6 +117,29 @@ namespace TimerFTP.Tests
                         AppFiles.LogDetails("失敗").Skip(5));
                 });
             }
+        }
+    
+        [Fact]
+        public void TimedOutJobIsTriedThreeTimes()
+        {
+            // A server that takes connections and never answers: each try waits out the timeout (100 s).
+            TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
+            silent.Start();
+            int port = ((IPEndPoint)silent.LocalEndpoint).Port;
+            List<TcpClient> tries = new List<TcpClient>();
+            Thread accept = new Thread(() => { try { while (true) tries.Add(silent.AcceptTcpClient()); } catch (SocketException) { } });
+            accept.IsBackground = true;
+            accept.Start();
+            Ui.Run(() =>
+            {
+                AppFiles.Reset();
+                string url = "ftp://127.0.0.1:" + port + "/";
+                AppFiles.WriteSchedule(AppFiles.Today + "090000_FTP1.xml", null, new[] { "173", url, "new_dir", "x" });
+                Exec.Run(AppFiles.Today + "090000", new[] { "無言;127.0.0.1:" + port + ";u;p", "", "" }, DateTime.Now.AddDays(1));
+                Assert.Equal("エラー(サーバーとの接続がタイムアウトしました)", AppFiles.LogDetails("失敗").Single());
+            });
+            silent.Stop();
+            Assert.Equal(3, tries.Count);
         }
     }
 }

@@ -43,7 +43,7 @@ namespace TimerFTP.Tests
             Exception error = null;
             ManualResetEventSlim done = new ManualResetEventSlim();
             work.Add(() => { try { body(); } catch (Exception e) { error = e; } finally { done.Set(); } });
-            if (!done.Wait(TimeSpan.FromSeconds(120))) throw new TimeoutException("UI thread did not finish");
+            if (!done.Wait(TimeSpan.FromMinutes(10))) throw new TimeoutException("UI thread did not finish");
             if (error != null) ExceptionDispatchInfo.Capture(error is TargetInvocationException ? error.InnerException : error).Throw();
         }
     }
