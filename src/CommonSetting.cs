@@ -13,7 +13,7 @@ namespace CommonSettings
         public string R_ftp_account = "";
         public string R_ftp_pass = "";
 
-        private string directory = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\JIVE\ロボタイマーライト\";
+        private string directory = new TimerFTP.LogControl().timer_path;
         private string filepath;
 
         public CommonSetting()

@@ -13,7 +13,7 @@ namespace TimerFTP
     {
         private CommonSetting set = new CommonSetting();
         // FTP1～FTP3 を1行ずつ「名前;アドレス;ユーザー名;パスワード;パッシブ」で保存する。未設定の行は空。
-        private string filepath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\JIVE\ロボタイマーライト\ftp.txt";
+        private string filepath = new LogControl().timer_path + "ftp.txt";
 
         private TextBox[] tbName, tbAddress, tbUser, tbPass;
         private CheckBox[] cbPassive;

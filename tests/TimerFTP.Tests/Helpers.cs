@@ -145,9 +145,8 @@ namespace TimerFTP.Tests
     /// <summary>The program's folders under AppData, emptied before each test.</summary>
     static class AppFiles
     {
-        static readonly string appData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-        public static readonly string Tasks = appData + @"\ExampleSoft\ロボタイマーライト\tasks\";
-        public static readonly string Jive = appData + @"\JIVE\ロボタイマーライト\";
+        public static readonly string Tasks = (string)Priv.Get(new TaskControl(), "data_directory");
+        public static readonly string Jive = new LogControl().timer_path;
         public static readonly string Logs = Jive + @"logs\";
         public static readonly string Today = DateTime.Now.ToString("yyyyMMdd");
 

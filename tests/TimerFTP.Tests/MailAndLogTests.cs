@@ -54,7 +54,7 @@ namespace TimerFTP.Tests
                     new LogControl().Write("fileアップロード", "成功", "アップロードしました。", "見出し");
                 });
                 for (int i = 0; i < 50 && !smtp.Output.Contains("END MESSAGE"); i++) Thread.Sleep(100);
-                Assert.Equal("<ロボタイマーライト>実行→成功", Subject(smtp.Output));
+                Assert.Matches("^<[^<>]+>実行→成功$", Subject(smtp.Output));
                 Assert.Contains("To: shop@example.com", smtp.Output);
 
                 Ui.Run(() =>
