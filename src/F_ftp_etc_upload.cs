@@ -231,10 +231,11 @@ namespace TimerFTP
         {
             ListViewRefresh();
 
+            // The server's name takes the place of "その他FTP", so the planned moment stays in the title.
             if (_word[0] == "")
-                this.Text = "FTP" + num_no.ToString();
+                this.Text = this.Text.Replace("その他FTP", "FTP" + num_no.ToString());
             else
-                this.Text = _word[0];
+                this.Text = this.Text.Replace("その他FTP", _word[0]);
         }
         #endregion
 

@@ -332,16 +332,16 @@ namespace TimerFTP
 		{
 			if (TaskListView.SelectedItems.Count > 0)
 			{
-				// KeyData is tested bitwise, so the key test also passes with modifier keys held.
-				if ((e.KeyData & Keys.Delete) == Keys.Delete)
+				// KeyCode leaves out the modifier keys, so the key test also passes with them held.
+				if (e.KeyCode == Keys.Delete)
 				{
 					RemoveTask();
 				}
-				else if ((e.KeyData & Keys.Apps) == Keys.Apps) //&&対策
+				else if (e.KeyCode == Keys.Apps) //&&対策
 				{
 					return;
 				}
-				else if ((e.KeyData & Keys.Return) == Keys.Return)
+				else if (e.KeyCode == Keys.Return)
 				{
 					// "HH:mm" becomes "HHmm00", e.g. "09:30" gives "093000", the time part the
 					// dialogs expect.
@@ -705,6 +705,7 @@ namespace TimerFTP
             F_exec frm = new F_exec(filedata, ftp_info);
             // F_exec closes (and so disposes) itself when the licence is refused: nothing runs then.
             if (!frm.IsDisposed) frm.ShowDialog();
+            frm.Dispose();
             flgShowDialog = false;
 			SetComboBox(dateComboBox.SelectedIndex);
             SetListView();

@@ -235,10 +235,11 @@ namespace TimerFTP
             //BCCメール送信先があるか？
             string data1 = data[i + 3];
 
-            // A BCC field of "0" means no BCC; any other value is used as an address.
+            // A BCC field of "0" means no BCC and "1" a copy to the own address (field 7); any other
+            // value is used as an address.
             if (data1 == "1")
             {
-                msg.Bcc.Add(new MailAddress(data1));
+                msg.Bcc.Add(new MailAddress(data[i + 7]));
             }
             else if (data1 != "0") msg.Bcc.Add(new MailAddress(data1));
 
@@ -269,11 +270,16 @@ namespace TimerFTP
             msg.AlternateViews.Add(av2);
                  
             //メール送信
-            c.Send(msg);
-
-            //後処理
-            msg.Dispose();
-            c.Dispose();
+            try
+            {
+                c.Send(msg);
+            }
+            finally
+            {
+                //後処理
+                msg.Dispose();
+                c.Dispose();
+            }
         }
 		#endregion
 

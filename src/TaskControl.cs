@@ -252,7 +252,10 @@ namespace TimerFTP
 
                 _doc.Save(data_directory + sss);
             }
-            catch { }
+            catch
+            {
+                System.Windows.Forms.MessageBox.Show("見出しを保存できませんでした。");
+            }
         }
 
         internal string read_xml(string filename)

@@ -59,16 +59,24 @@ namespace TimerFTP.Tests
 
                 Ui.Run(() =>
                 {
+                    SetMail(f => ((TextBox)Priv.Get(f, "tb_bcc")).Text = "1");  // BCC "1": a copy to the own address
+                    new LogControl().Write("fileアップロード", "成功", "y", "見出し");
+                });
+                for (int i = 0; i < 50 && Regex.Matches(smtp.Output, "END MESSAGE").Count < 2; i++) Thread.Sleep(100);
+                Assert.Equal(2, Regex.Matches(smtp.Output, "END MESSAGE").Count);
+
+                Ui.Run(() =>
+                {
                     SetMail(f =>
                     {
                         Assert.Equal(smtp.Port.ToString(), ((TextBox)Priv.Get(f, "tb_port")).Text);
                         ((CheckBox)Priv.Get(f, "cb_mail")).Checked = false;
                     });
-                    Assert.Equal("127.0.0.1," + smtp.Port + ",10000,0,,,,shop@example.com,,0", File.ReadAllText(AppFiles.Jive + "timer.csv"));
+                    Assert.Equal("127.0.0.1," + smtp.Port + ",10000,1,,,,shop@example.com,,0", File.ReadAllText(AppFiles.Jive + "timer.csv"));
                     new LogControl().Write("fileアップロード", "失敗", "x", "見出し");
                 });
                 Thread.Sleep(1500);
-                Assert.Equal(1, Regex.Matches(smtp.Output, "END MESSAGE").Count);
+                Assert.Equal(2, Regex.Matches(smtp.Output, "END MESSAGE").Count);
             }
         }
 

@@ -85,6 +85,33 @@ namespace TimerFTP.Tests
         }
 
         [Fact]
+        public void OnlyDeleteAndEnterActOnTheSelectedSchedule()
+        {
+            Ui.Run(() =>
+            {
+                AppFiles.Reset();
+                AppFiles.WriteSchedule(AppFiles.Today + "093000_FTP1.xml", null, new[] { "173", "ftp://h/", "new_dir", "x" });
+                F_main main = Open();
+                int opened = 0;
+                Dialogs.Custom[typeof(F_confirm_F)] = f => { opened++; f.Close(); };
+                List(main).Items[0].Selected = true;
+
+                foreach (Keys key in new[] { Keys.OemPeriod, Keys.M })  // share bits with Delete, Enter
+                    Priv.Call(main, "TaskListView_KeyDown", List(main), new KeyEventArgs(key));
+                Assert.Empty(Dialogs.Messages);
+                Assert.Equal(0, opened);
+
+                Priv.Call(main, "TaskListView_KeyDown", List(main), new KeyEventArgs(Keys.Return));
+                Assert.Equal(1, opened);
+                List(main).Items[0].Selected = true;
+                Priv.Call(main, "TaskListView_KeyDown", List(main), new KeyEventArgs(Keys.Delete));
+                Assert.Equal("選択した時間の予定を削除しますか？", Dialogs.Messages.Single());
+                Assert.Empty(Directory.GetFiles(AppFiles.Tasks));
+                main.Dispose();
+            });
+        }
+
+        [Fact]
         public void HolidaysAreFound()
         {
             Holidays h = new Holidays();
@@ -93,6 +120,9 @@ namespace TimerFTP.Tests
             Assert.Equal("振替休日", h.strAnyHoliday(2026, 5, 6));   // 5/3 is a Sunday
             Assert.Equal("国民の休日", h.strAnyHoliday(2026, 9, 22)); // between 敬老の日 and 秋分の日
             Assert.Equal("", h.strAnyHoliday(2026, 5, 7));
+            Assert.Equal("", h.strAnyHoliday(2026, 12, 23));         // 天皇誕生日 until 2018
+            Assert.Equal("天皇誕生日", h.strAnyHoliday(2027, 2, 23));
+            Assert.Equal("山の日", h.strAnyHoliday(2027, 8, 11));
         }
     }
 }
