@@ -152,19 +152,19 @@ namespace TimerFTP
                     iType = iType % 100;
                     switch (iType)
                     {
-                        case 70:
+                        case ftp_common.FTP_TYPE_UPLOAD:
                             NewRow["種類"] = kekka.ToString() + ":fileアップロード";
                             break;
-                        case 71:
+                        case ftp_common.FTP_TYPE_FILEDELETE:
                             NewRow["種類"] = kekka.ToString() + ":file削除";
                             break;
-                        case 72:
+                        case ftp_common.FTP_TYPE_DIRDELETE:
                             NewRow["種類"] = kekka.ToString() + ":file削除";
                             break;
-                        case 73:
+                        case ftp_common.FTP_TYPE_MAKEDIR:
                             NewRow["種類"] = kekka.ToString() + ":file作成";
                             break;
-                        case 74:
+                        case ftp_common.FTP_TYPE_RENAME:
                             NewRow["種類"] = kekka.ToString() + ":file名変更";
                             break;
                     }

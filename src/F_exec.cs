@@ -79,91 +79,91 @@ namespace TimerFTP
                 // the check.
                 switch (i)
                 {
-                    case 0:
+                    case ftp_common.FTP_TYPE_GOLD_UPLOAD:
                         // GOLDアップロード
                         if (ftp_check(true, "GOLD：ファイルアップロード") == false) break;
                         ftp_gold_upload(ftp_data_t.Rows[j]["ser_dir"].ToString(), ftp_data_t.Rows[j]["up_file"].ToString(), ftp_data_t.Rows[j]["title1"].ToString());
                         xml = "_FTPR.xml";
                         break;
-                    case 1:
+                    case ftp_common.FTP_TYPE_GOLD_FILEDELETE:
                         // GOLDファイル削除
                         if (ftp_check(true, "GOLD：ファイル削除") == false) break;
                         ftp_gold_filedelete(ftp_data_t.Rows[j]["ser_dir"].ToString(), ftp_data_t.Rows[j]["del"].ToString(), ftp_data_t.Rows[j]["title1"].ToString());
                         xml = "_FTPR.xml";
                         break;
-                    case 2:
+                    case ftp_common.FTP_TYPE_GOLD_DIRDELETE:
                         // GOLDフォルダ削除
                         if (ftp_check(true, "GOLD：フォルダ削除") == false) break;
                         ftp_gold_dirdelete(ftp_data_t.Rows[j]["ser_dir"].ToString(), ftp_data_t.Rows[j]["del"].ToString(), ftp_data_t.Rows[j]["title1"].ToString());
                         xml = "_FTPR.xml";
                         break;
-                    case 3:
+                    case ftp_common.FTP_TYPE_GOLD_MAKEDIR:
                         // GOLDフォルダ作成
                         if (ftp_check(true, "GOLD：フォルダ作成") == false) break;
                         ftp_gold_makedir(ftp_data_t.Rows[j]["ser_dir"].ToString(), ftp_data_t.Rows[j]["new_dir"].ToString(), ftp_data_t.Rows[j]["title1"].ToString());
                         xml = "_FTPR.xml";
                         break;
-                    case 4:
+                    case ftp_common.FTP_TYPE_GOLD_RENAME:
                         // GOLDファイル名変更
                         if (ftp_check(true, "GOLD：ファイル名変更") == false) break;
                         ftp_gold_rename(ftp_data_t.Rows[j]["ser_dir"].ToString(), ftp_data_t.Rows[j]["rename_old"].ToString(), ftp_data_t.Rows[j]["rename_new"].ToString(), ftp_data_t.Rows[j]["title1"].ToString());
                         xml = "_FTPR.xml";
                         break;
-                    case 50:
+                    case ftp_common.FTP_TYPE_UPLOAD_UPLOAD:
                         // UPLOADアップロード
                         if (ftp_check(false, "商品一括編集：ファイルアップロード") == false) break;
                         ftp_upload_upload(ftp_data_t.Rows[j]["ser_dir"].ToString(), ftp_data_t.Rows[j]["up_file"].ToString(), ftp_data_t.Rows[j]["title1"].ToString());
                         xml = "_FTPR.xml";
                         break;
-                    case 51:
+                    case ftp_common.FTP_TYPE_UPLOAD_FILEDELETE:
                         // UPLOADファイル削除
                         if (ftp_check(false, "商品一括編集：ファイル削除") == false) break;
                         ftp_upload_filedelete(ftp_data_t.Rows[j]["ser_dir"].ToString(), ftp_data_t.Rows[j]["del"].ToString(), ftp_data_t.Rows[j]["title1"].ToString());
                         xml = "_FTPR.xml";
                         break;
-                    case 52:
+                    case ftp_common.FTP_TYPE_UPLOAD_DIRDELETE:
                         // UPLOADフォルダ削除
                         if (ftp_check(false, "商品一括編集：フォルダ削除") == false) break;
                         ftp_upload_dirdelete(ftp_data_t.Rows[j]["ser_dir"].ToString(), ftp_data_t.Rows[j]["del"].ToString(), ftp_data_t.Rows[j]["title1"].ToString());
                         xml = "_FTPR.xml";
                         break;
-                    case 53:
+                    case ftp_common.FTP_TYPE_UPLOAD_MAKEDIR:
                         // UPLOADフォルダ作成
                         if (ftp_check(false, "商品一括編集：フォルダ作成") == false) break;
                         ftp_upload_makedir(ftp_data_t.Rows[j]["ser_dir"].ToString(), ftp_data_t.Rows[j]["new_dir"].ToString(), ftp_data_t.Rows[j]["title1"].ToString());
                         xml = "_FTPR.xml";
                         break;
-                    case 54:
+                    case ftp_common.FTP_TYPE_UPLOAD_RENAME:
                         // UPLOADファイル名変更
                         if (ftp_check(false, "商品一括編集：ファイル名変更") == false) break;
                         ftp_upload_rename(ftp_data_t.Rows[j]["ser_dir"].ToString(), ftp_data_t.Rows[j]["rename_old"].ToString(), ftp_data_t.Rows[j]["rename_new"].ToString(), ftp_data_t.Rows[j]["title1"].ToString());
                         xml = "_FTPR.xml";
                         break;
-                    case 70:
+                    case ftp_common.FTP_TYPE_UPLOAD:
                         // その他アップロード
                         if (ftp_check2(t_flg, "fileアップロード") == false) break;
                         ftp_etc_upload(t_flg, ftp_data_t.Rows[j]["ser_dir"].ToString(), ftp_data_t.Rows[j]["up_file"].ToString(), ftp_data_t.Rows[j]["title1"].ToString());
                         xml = "_FTP" + t_flg + ".xml";
                         break;
-                    case 71:
+                    case ftp_common.FTP_TYPE_FILEDELETE:
                         // その他ファイル削除
                         if (ftp_check2(t_flg, "file削除") == false) break;
                         ftp_etc_filedelete(t_flg, ftp_data_t.Rows[j]["ser_dir"].ToString(), ftp_data_t.Rows[j]["del"].ToString(), ftp_data_t.Rows[j]["title1"].ToString());
                         xml = "_FTP" + t_flg + ".xml";
                         break;
-                    case 72:
+                    case ftp_common.FTP_TYPE_DIRDELETE:
                         // その他フォルダ削除
                         if (ftp_check2(t_flg, "file削除") == false) break;
                         ftp_etc_dirdelete(t_flg, ftp_data_t.Rows[j]["ser_dir"].ToString(), ftp_data_t.Rows[j]["del"].ToString(), ftp_data_t.Rows[j]["title1"].ToString());
                         xml = "_FTP" + t_flg + ".xml";
                         break;
-                    case 73:
+                    case ftp_common.FTP_TYPE_MAKEDIR:
                         // その他フォルダ作成
                         if (ftp_check2(t_flg, "file作成") == false) break;
                         ftp_etc_makedir(t_flg, ftp_data_t.Rows[j]["ser_dir"].ToString(), ftp_data_t.Rows[j]["new_dir"].ToString(), ftp_data_t.Rows[j]["title1"].ToString());
                         xml = "_FTP" + t_flg + ".xml";
                         break;
-                    case 74:
+                    case ftp_common.FTP_TYPE_RENAME:
                         // その他ファイル名変更
                         if (ftp_check2(t_flg, "file名変更") == false) break;
                         ftp_etc_rename(t_flg, ftp_data_t.Rows[j]["ser_dir"].ToString(), ftp_data_t.Rows[j]["rename_old"].ToString(), ftp_data_t.Rows[j]["rename_new"].ToString(), ftp_data_t.Rows[j]["title1"].ToString());

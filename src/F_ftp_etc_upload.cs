@@ -266,7 +266,7 @@ namespace TimerFTP
             if (currentdir != "")
             {
                 lvi = new ListViewItem("...");
-                lvi.ImageIndex = 0;
+                lvi.ImageIndex = ftp_common.ICON_TYPE_UPFOLDER;
                 listView1.Items.Add(lvi);
             }
 
@@ -279,13 +279,13 @@ namespace TimerFTP
                     // uses the synthetic "..." row instead.
                     if (row["名前"].ToString() != "." && row["名前"].ToString() != "..")
                     {
-                        lvi.ImageIndex = 1;
+                        lvi.ImageIndex = ftp_common.ICON_TYPE_FOLDER;
                         listView1.Items.Add(lvi);
                     }
                 }
                 else
                 {
-                    lvi.ImageIndex = 2;
+                    lvi.ImageIndex = ftp_common.ICON_TYPE_FILE;
                     listView1.Items.Add(lvi);
                 }
             }
@@ -301,14 +301,14 @@ namespace TimerFTP
                 // delete also branch on it, so the image order in imageList1 must not change.
                 switch (listBox.GetItemAt(e.X, e.Y).ImageIndex)
                 {
-                    case 1:
+                    case ftp_common.ICON_TYPE_FOLDER:
                         // currentdir always ends with "/" or is empty, so it joins directly after
                         // ftp_root.
                         currentdir = currentdir + listBox.GetItemAt(e.X, e.Y).Text + @"/";
                         ListViewRefresh();
                         break;
 
-                    case 0:
+                    case ftp_common.ICON_TYPE_UPFOLDER:
                         // Strip the trailing "/" then cut back to the previous one: "a/b/" becomes
                         // "a/", and "a/" becomes "".
                         currentdir = currentdir.Substring(0, currentdir.Length - 1);
@@ -348,11 +348,11 @@ namespace TimerFTP
                 FileUploadToolStripMenuItem.Visible = false;
                 MakeFolderToolStripMenuItem.Visible = false;
                 
-                if (listView1.SelectedItems[0].ImageIndex == 1)
+                if (listView1.SelectedItems[0].ImageIndex == ftp_common.ICON_TYPE_FOLDER)
                 {
                     DeleteToolStripMenuItem.Visible = true;
                 }
-                if (listView1.SelectedItems[0].ImageIndex == 2)
+                if (listView1.SelectedItems[0].ImageIndex == ftp_common.ICON_TYPE_FILE)
                 {
                     RenameToolStripMenuItem.Visible = true;
                     DeleteToolStripMenuItem.Visible = true;
@@ -377,7 +377,7 @@ namespace TimerFTP
                     // The task code is num_no with a two-digit suffix appended as text: 70 upload,
                     // 71 file delete, 72 folder delete, 73 new folder, 74 rename. For num_no "3"
                     // this gives "370".
-                    list.Add(num_no + 70.ToString());
+                    list.Add(num_no + ftp_common.FTP_TYPE_UPLOAD.ToString());
                     list.Add("");
                     list.Add(ftp_root + currentdir);
                     // Each job is an eight-field list; the field position carries meaning, so the
@@ -415,7 +415,7 @@ namespace TimerFTP
             if (DialogResult.OK == f_input.ShowDialog())
             {
                 List<string> list = new List<string>();
-                list.Add(num_no + 74.ToString());
+                list.Add(num_no + ftp_common.FTP_TYPE_RENAME.ToString());
                 list.Add("");
                 list.Add(ftp_root + currentdir);
                 list.Add("");
@@ -431,22 +431,22 @@ namespace TimerFTP
 
         private void DeleteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (listView1.SelectedItems[0].ImageIndex == 1)
+            if (listView1.SelectedItems[0].ImageIndex == ftp_common.ICON_TYPE_FOLDER)
             {
                 if (DialogResult.Yes == MessageBox.Show("選択されたフォルダの削除登録をしますか？", "",
                          MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    DeleteSelection(num_no + 72.ToString());
+                    DeleteSelection(num_no + ftp_common.FTP_TYPE_DIRDELETE.ToString());
                 }
             }
 
 
-            if (listView1.SelectedItems[0].ImageIndex == 2)
+            if (listView1.SelectedItems[0].ImageIndex == ftp_common.ICON_TYPE_FILE)
             {
                 if (DialogResult.Yes == MessageBox.Show("選択されたファイルを削除登録をしますか？", "",
                          MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    DeleteSelection(num_no + 71.ToString());
+                    DeleteSelection(num_no + ftp_common.FTP_TYPE_FILEDELETE.ToString());
                 }
             }
         }
@@ -475,7 +475,7 @@ namespace TimerFTP
             if (DialogResult.OK == f_input.ShowDialog())
             {
                 List<string> list = new List<string>();
-                list.Add(num_no + 73.ToString());
+                list.Add(num_no + ftp_common.FTP_TYPE_MAKEDIR.ToString());
                 list.Add("");
                 list.Add(ftp_root + currentdir);
                 list.Add("");

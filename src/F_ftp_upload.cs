@@ -70,7 +70,7 @@ namespace TimerFTP
             // The "..." entry appears only below the root. Image index 0 marks it as "go up".
             if (currentdir != "") {
                 addv = new ListViewItem("...");
-                addv.ImageIndex = 0;
+                addv.ImageIndex = ftp_common.ICON_TYPE_UPFOLDER;
                 listView1.Items.Add(addv);
             }
             
@@ -81,12 +81,12 @@ namespace TimerFTP
                     // handles going up.
                     if (dr["名前"].ToString() != "." && dr["名前"].ToString() != "..")
                     {
-                        addv.ImageIndex = 1;
+                        addv.ImageIndex = ftp_common.ICON_TYPE_FOLDER;
                         listView1.Items.Add(addv);
                     }
                 }
                 else{
-                    addv.ImageIndex = 2;
+                    addv.ImageIndex = ftp_common.ICON_TYPE_FILE;
                     listView1.Items.Add(addv);
 
                 }
@@ -100,12 +100,12 @@ namespace TimerFTP
             // Double-clicking a file does nothing.
             if(l.GetItemAt( e.X , e.Y) != null )
             switch (l.GetItemAt(e.X, e.Y).ImageIndex) {
-                        case 1: 
+                        case ftp_common.ICON_TYPE_FOLDER:
 
                             currentdir = currentdir + l.GetItemAt(e.X, e.Y).Text + "/";
                             ListViewRefresh();
                             break;
-                        case 0:
+                        case ftp_common.ICON_TYPE_UPFOLDER:
                             // The trailing "/" is stripped, then everything after the last "/" is
                             // cut. For example, "a/b/" becomes "a/" and "a/" becomes "" (root).
                             currentdir = currentdir.Substring(0, currentdir.Length - 1);
@@ -133,11 +133,11 @@ namespace TimerFTP
                     FileUploadToolStripMenuItem.Visible = false;
                     MakeFolderToolStripMenuItem.Visible = false;
 
-                   if ( listView1.SelectedItems[0].ImageIndex == 1) {
+                   if ( listView1.SelectedItems[0].ImageIndex == ftp_common.ICON_TYPE_FOLDER) {
                        DeleteToolStripMenuItem.Visible = true ;
                    }
                             
-                   if (listView1.SelectedItems[0].ImageIndex == 2) {
+                   if (listView1.SelectedItems[0].ImageIndex == ftp_common.ICON_TYPE_FILE) {
                        RenameToolStripMenuItem.Visible = true;
                        DeleteToolStripMenuItem.Visible = true;
                    }
@@ -206,12 +206,12 @@ namespace TimerFTP
         private void DeleteToolStripMenuItem_Click(object sender, EventArgs e) {
             // The item kind chooses the job type, so the same menu entry queues either a folder
             // delete or a file delete.
-            if (listView1.SelectedItems[0].ImageIndex == 1) {
+            if (listView1.SelectedItems[0].ImageIndex == ftp_common.ICON_TYPE_FOLDER) {
                 if (System.Windows.Forms.DialogResult.Yes == System.Windows.Forms.MessageBox.Show("選択されたフォルダの削除登録をしますか？", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question)) {
                     DeleteSelection(f_common.GetFTPTYPEKey("商品一括編集：フォルダ削除").ToString());
                 }
             }
-            if (listView1.SelectedItems[0].ImageIndex == 2) {
+            if (listView1.SelectedItems[0].ImageIndex == ftp_common.ICON_TYPE_FILE) {
                 if (System.Windows.Forms.DialogResult.Yes == System.Windows.Forms.MessageBox.Show("選択されたファイルを削除登録をしますか？", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question)) {
                     DeleteSelection(f_common.GetFTPTYPEKey("商品一括編集：ファイル削除").ToString());
                 }
