@@ -250,17 +250,14 @@ namespace TimerFTP
 			int idx = 0;
             int imageIdx = 0;
             string type = "";
-            String xmlfile;              //ファイル名　①
             String taskdate;             //実行時刻　②
             String xmltime;
             foreach (string fle in filelist)
 			{
-                xmlfile = fle;
-                
                 // The task's date-time part starts at the last occurrence of the selected date in
                 // the file name; the four characters after the date are HHmm, so
                 // "...20240105_093000_FTP2.xml" style names give "0930", shown as "09:30".
-                taskdate = xmlfile.Substring(xmlfile.LastIndexOf(datestring), xmlfile.Length - xmlfile.LastIndexOf(datestring));
+                taskdate = fle.Substring(fle.LastIndexOf(datestring), fle.Length - fle.LastIndexOf(datestring));
                 xmltime = taskdate.Substring(datestring.Length, 4);
                 xmltime = xmltime.Insert(2, ":");
 
@@ -643,8 +640,6 @@ namespace TimerFTP
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
 		{
-            string tf;
-
 			ClockStatusLabel.Text = DateTime.Now.ToString("MM/dd HH:mm:ss");
 
 			// On the first tick after midnight the list has shifted by one day, so the selection
@@ -674,11 +669,9 @@ namespace TimerFTP
 				{
 					foreach (string fle in filelist_today)
 					{
-						tf = fle;
-
                         // A file is due when its name holds the current yyyyMMddHHmm; RanExe
                         // receives the current time with seconds, which is always "00" here.
-                        if (tf.Contains(DateTime.Now.ToString("yyyyMMddHHmm")))
+                        if (fle.Contains(DateTime.Now.ToString("yyyyMMddHHmm")))
 						{
 							//イベントが処理の途中に入ったら実行しない。
 							if (flgShowDialog == false)
@@ -688,7 +681,7 @@ namespace TimerFTP
 							}
 							else
 							{
-								log.Write("", "失敗", "他のダイアログが表示されていたため、実行できませんでした", tf);
+								log.Write("", "失敗", "他のダイアログが表示されていたため、実行できませんでした", fle);
 							}
 						}
 					}
@@ -840,8 +833,7 @@ namespace TimerFTP
             }
             else
             {
-                ListViewItem lv = new ListViewItem();
-                lv = TaskListView.SelectedItems[0];
+                ListViewItem lv = TaskListView.SelectedItems[0];
 
                 // Rows loaded without a heading have no second subitem yet, so one is added before
                 // writing.

@@ -11,12 +11,11 @@ namespace TimerFTP
 
             int nYear = year;
             int nMonth = month;
-            int nDay = day;
             if (nMonth < 3) {
                 nYear--;
                 nMonth += 12;
             }
-            int nDayOfWeek = (nYear + nYear / 4 - nYear / 100 + nYear / 400 + (13 * nMonth + 8) / 5 + nDay) % 7;
+            int nDayOfWeek = (nYear + nYear / 4 - nYear / 100 + nYear / 400 + (13 * nMonth + 8) / 5 + day) % 7;
             return nDayOfWeek;
 
         }
@@ -79,9 +78,9 @@ namespace TimerFTP
             else if (year >= 1900 && year <= 1979)
                 return (int)(dHarumin2 + dMinuteYear * (year - 1980) - (year - 1983) / 4);
             else if (year >= 1980 && year <= 2099)
-                return (int)(dHarumin3 + dMinuteYear * (year - 1980) - (int)((year - 1980) / 4));
+                return (int)(dHarumin3 + dMinuteYear * (year - 1980) - (year - 1980) / 4);
             else if (year >= 2100 && year <= 2150)
-                return (int)(dHarumin4 + dMinuteYear * (year - 1980) - (int)((year - 1980) / 4));
+                return (int)(dHarumin4 + dMinuteYear * (year - 1980) - (year - 1980) / 4);
             else
                 return 0;
         }
@@ -94,9 +93,9 @@ namespace TimerFTP
             else if (year >= 1900 && year <= 1979)
                 return (int)(dAkimin2 + dMinuteYear * (year - 1980) - (year - 1983) / 4);
             else if (year >= 1980 && year <= 2099)
-                return (int)(dAkimin3 + dMinuteYear * (year - 1980) - (int)((year - 1980) / 4));
+                return (int)(dAkimin3 + dMinuteYear * (year - 1980) - (year - 1980) / 4);
             else if (year >= 2100 && year <= 2150)
-                return (int)(dAkimin4 + dMinuteYear * (year - 1980) - (int)((year - 1980) / 4));
+                return (int)(dAkimin4 + dMinuteYear * (year - 1980) - (year - 1980) / 4);
             else
                 return 0;
         }

@@ -173,8 +173,6 @@ namespace TimerFTP
 		//naiyou 詳細
 		internal void Write_NG(string strType, string naiyou)
 		{
-			string path = this.timer_path;
-            string file = this.timer_file;
 			// Names have minute resolution, so a second failure in the same minute replaces the
 			// earlier file.
 			string fileName = "NG_" + DateTime.Now.ToString("yyyyMMddHHmm") + ".html";			//保存するファイル名を指定
@@ -202,13 +200,12 @@ namespace TimerFTP
                 return;
             }
 
-            int i = 0;
             int int32Val;
             string body = "";
 
             if (data == null) return;
             // Needs at least 10 fields; a shorter line throws, and Write swallows the exception.
-            if (data[i + 9] == "0") return;
+            if (data[9] == "0") return;
 
             //文字コードを指定する
             System.Text.Encoding enc = System.Text.Encoding.GetEncoding(50220);
@@ -216,30 +213,30 @@ namespace TimerFTP
             //SmtpClientを作成
             SmtpClient c = new SmtpClient();
             //SMTPサーバーを取得
-            c.Host = data[i];
+            c.Host = data[0];
             // TryParse leaves 0 when the text is not a number, so a bad port or timeout becomes 0.
-            Int32.TryParse(data[i + 1], out int32Val);
+            Int32.TryParse(data[1], out int32Val);
             c.Port = int32Val;
             c.DeliveryMethod = SmtpDeliveryMethod.Network;
             //認証情報を設定
-            c.Credentials = new NetworkCredential(data[i + 4], data[i + 5]);
+            c.Credentials = new NetworkCredential(data[4], data[5]);
 
-            Int32.TryParse(data[i + 2], out int32Val);
+            Int32.TryParse(data[2], out int32Val);
             c.Timeout = int32Val;
 
             MailMessage msg = new MailMessage();
             //送信先アドレスを設定
-            msg.To.Add(new MailAddress((data[i + 7]).Trim()));
+            msg.To.Add(new MailAddress(data[7].Trim()));
             //送信元アドレスと名前を設定
-            msg.From = new MailAddress(data[i + 7], "ロボタイマーライト");
+            msg.From = new MailAddress(data[7], "ロボタイマーライト");
             //BCCメール送信先があるか？
-            string data1 = data[i + 3];
+            string data1 = data[3];
 
             // A BCC field of "0" means no BCC and "1" a copy to the own address (field 7); any other
             // value is used as an address.
             if (data1 == "1")
             {
-                msg.Bcc.Add(new MailAddress(data[i + 7]));
+                msg.Bcc.Add(new MailAddress(data[7]));
             }
             else if (data1 != "0") msg.Bcc.Add(new MailAddress(data1));
 
@@ -422,8 +419,7 @@ namespace TimerFTP
 			{
 				for (int i = 0; i < lines.Length; i++)
 				{ 
-				    string line = lines[i]; 
-                    colms = line.Split(',');
+                    colms = lines[i].Split(',');
 				}
 			}
             return colms;
