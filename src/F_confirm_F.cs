@@ -132,7 +132,7 @@ namespace TimerFTP
             data_t.Columns.Add("i", System.Type.GetType("System.Int32"));
 
             int iType;
-            int kekka;
+            int ftp_no;
 
             for (int i = 0; i < iTable.Rows.Count; i++)
             {
@@ -141,31 +141,31 @@ namespace TimerFTP
                 NewRow["#"] = i + 1;
                 NewRow["削除"] = false;
                 iType = int.Parse(iTable.Rows[i]["type"].ToString());
-                // Codes of 100 and above pack a count and an operation: for 371, kekka is 3 and
-                // the operation is 71, which shows as "3:file削除". Operations outside 70-74 leave
-                // 種類 empty.
+                // Codes of 100 and above pack the FTP number and an operation: for 371, ftp_no is
+                // 3 and the operation is 71, which shows as "3:file削除". Operations outside 70-74
+                // leave 種類 empty.
                 if (iType < 100)
                     NewRow["種類"] = f_common.GetFTPTYPEName(iType);
                 else
                 {
-                    kekka = iType / 100;
+                    ftp_no = iType / 100;
                     iType = iType % 100;
                     switch (iType)
                     {
                         case ftp_common.FTP_TYPE_UPLOAD:
-                            NewRow["種類"] = kekka.ToString() + ":fileアップロード";
+                            NewRow["種類"] = ftp_no.ToString() + ":fileアップロード";
                             break;
                         case ftp_common.FTP_TYPE_FILEDELETE:
-                            NewRow["種類"] = kekka.ToString() + ":file削除";
+                            NewRow["種類"] = ftp_no.ToString() + ":file削除";
                             break;
                         case ftp_common.FTP_TYPE_DIRDELETE:
-                            NewRow["種類"] = kekka.ToString() + ":file削除";
+                            NewRow["種類"] = ftp_no.ToString() + ":file削除";
                             break;
                         case ftp_common.FTP_TYPE_MAKEDIR:
-                            NewRow["種類"] = kekka.ToString() + ":file作成";
+                            NewRow["種類"] = ftp_no.ToString() + ":file作成";
                             break;
                         case ftp_common.FTP_TYPE_RENAME:
-                            NewRow["種類"] = kekka.ToString() + ":file名変更";
+                            NewRow["種類"] = ftp_no.ToString() + ":file名変更";
                             break;
                     }
                 }

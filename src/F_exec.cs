@@ -58,7 +58,7 @@ namespace TimerFTP
             // of the user FTP setting and the rest give the operation. For example, 274 gives
             // t_flg 2 and operation 74 (rename). Exactly 100 stays 100, which falls to default and
             // is skipped.
-            int i = -1;
+            int iType = -1;
             int t_flg = 0;
             // Only the schedule file for the last row that passed its check is deleted. The GOLD
             // and bulk-edit jobs name "_FTPR.xml", and user FTP jobs name "_FTP" plus the slot
@@ -66,18 +66,18 @@ namespace TimerFTP
             string xml = "_FTP.xml";
             for (int j = 0; j < ftp_data_t.Rows.Count; j++)
             {
-                i = int.Parse(ftp_data_t.Rows[j]["type"].ToString());
+                iType = int.Parse(ftp_data_t.Rows[j]["type"].ToString());
                 // t_flg is set only here and is not reset for each row. A row at or below 100
                 // keeps the slot taken from an earlier row.
-                if (i > 100)
+                if (iType > 100)
                 {
-                    t_flg = i / 100;
-                    i = i % 100;
+                    t_flg = iType / 100;
+                    iType = iType % 100;
                 }
                 // Every case follows the same order. The check runs first and a failed check skips
                 // the row, so no connection is made for it. The failure has already been logged by
                 // the check.
-                switch (i)
+                switch (iType)
                 {
                     case ftp_common.FTP_TYPE_GOLD_UPLOAD:
                         // GOLDアップロード

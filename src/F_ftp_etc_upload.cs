@@ -26,7 +26,7 @@ namespace TimerFTP
         #region VisualStudio デザイナで生成されたコード
 
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.Label lblPass;
+        private System.Windows.Forms.Label lblUrl;
         private System.Windows.Forms.ListView listView1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.TextBox UrlTextBox;
@@ -53,7 +53,7 @@ namespace TimerFTP
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_ftp_etc_upload));
-            this.lblPass = new System.Windows.Forms.Label();
+            this.lblUrl = new System.Windows.Forms.Label();
             this.listView1 = new System.Windows.Forms.ListView();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.FileUploadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -70,14 +70,14 @@ namespace TimerFTP
             this.statusStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
-            // lblPass
+            // lblUrl
             // 
-            this.lblPass.AutoSize = true;
-            this.lblPass.Location = new System.Drawing.Point(13, 17);
-            this.lblPass.Name = "lblPass";
-            this.lblPass.Size = new System.Drawing.Size(27, 12);
-            this.lblPass.TabIndex = 7;
-            this.lblPass.Text = "URL";
+            this.lblUrl.AutoSize = true;
+            this.lblUrl.Location = new System.Drawing.Point(13, 17);
+            this.lblUrl.Name = "lblUrl";
+            this.lblUrl.Size = new System.Drawing.Size(27, 12);
+            this.lblUrl.TabIndex = 7;
+            this.lblUrl.Text = "URL";
             // 
             // listView1
             // 
@@ -179,7 +179,7 @@ namespace TimerFTP
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(569, 296);
             this.Controls.Add(this.statusStrip1);
-            this.Controls.Add(this.lblPass);
+            this.Controls.Add(this.lblUrl);
             this.Controls.Add(this.UrlTextBox);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.listView1);
@@ -293,18 +293,18 @@ namespace TimerFTP
 
         private void listView1_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            ListView listBox = (ListView)sender;
+            ListView listView = (ListView)sender;
 
-            if (listBox.GetItemAt(e.X, e.Y) != null)
+            if (listView.GetItemAt(e.X, e.Y) != null)
             {
                 // ImageIndex doubles as the item kind: 0 up-row, 1 folder, 2 file. Menus and
                 // delete also branch on it, so the image order in imageList1 must not change.
-                switch (listBox.GetItemAt(e.X, e.Y).ImageIndex)
+                switch (listView.GetItemAt(e.X, e.Y).ImageIndex)
                 {
                     case ftp_common.ICON_TYPE_FOLDER:
                         // currentdir always ends with "/" or is empty, so it joins directly after
                         // ftp_root.
-                        currentdir = currentdir + listBox.GetItemAt(e.X, e.Y).Text + @"/";
+                        currentdir = currentdir + listView.GetItemAt(e.X, e.Y).Text + @"/";
                         ListViewRefresh();
                         break;
 

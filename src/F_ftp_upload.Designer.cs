@@ -17,7 +17,7 @@ namespace TimerFTP
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_ftp_upload));
-            this.lblPass = new System.Windows.Forms.Label();
+            this.lblUrl = new System.Windows.Forms.Label();
             this.listView1 = new System.Windows.Forms.ListView();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.FileUploadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -34,14 +34,14 @@ namespace TimerFTP
             this.statusStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
-            // lblPass
+            // lblUrl
             // 
-            this.lblPass.AutoSize = true;
-            this.lblPass.Location = new System.Drawing.Point(13, 17);
-            this.lblPass.Name = "lblPass";
-            this.lblPass.Size = new System.Drawing.Size(27, 12);
-            this.lblPass.TabIndex = 7;
-            this.lblPass.Text = "URL";
+            this.lblUrl.AutoSize = true;
+            this.lblUrl.Location = new System.Drawing.Point(13, 17);
+            this.lblUrl.Name = "lblUrl";
+            this.lblUrl.Size = new System.Drawing.Size(27, 12);
+            this.lblUrl.TabIndex = 7;
+            this.lblUrl.Text = "URL";
             // 
             // listView1
             // 
@@ -143,7 +143,7 @@ namespace TimerFTP
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(569, 296);
             this.Controls.Add(this.statusStrip1);
-            this.Controls.Add(this.lblPass);
+            this.Controls.Add(this.lblUrl);
             this.Controls.Add(this.UrlTextBox);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.listView1);
@@ -163,7 +163,7 @@ namespace TimerFTP
 
         }
 
-        private System.Windows.Forms.Label lblPass;
+        private System.Windows.Forms.Label lblUrl;
         private System.Windows.Forms.ListView listView1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.TextBox UrlTextBox;

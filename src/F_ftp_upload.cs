@@ -64,7 +64,7 @@ namespace TimerFTP
             if (ftp.flgLogin) contextMenuStrip1.Enabled = true;
             else contextMenuStrip1.Enabled = false;
             // Sorting the directory column DESC puts folders ahead of files.
-            DataRow[] ss = dt.Select("", "ディレクトリ DESC");
+            DataRow[] resultRow = dt.Select("", "ディレクトリ DESC");
             listView1.SmallImageList = imageList1;
             ListViewItem addv;
             // The "..." entry appears only below the root. Image index 0 marks it as "go up".
@@ -74,7 +74,7 @@ namespace TimerFTP
                 listView1.Items.Add(addv);
             }
             
-            foreach (DataRow dr in ss){
+            foreach (DataRow dr in resultRow){
                 addv = new ListViewItem(dr["名前"].ToString());
                 if (dr["ディレクトリ"].ToString().ToUpper() == "TRUE"){
                     // The server's own "." and ".." entries are dropped because "..." already

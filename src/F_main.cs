@@ -771,22 +771,22 @@ namespace TimerFTP
         /// </summary>
         private void main_F_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			DateTime onWeekLater = DateTime.Now;
+			DateTime nextDay = DateTime.Now;
 
-			bool noJob = false;
-			// Despite its name, noJob is true when any task exists today or in the next 14 days;
-			// only then is the user asked to confirm closing.
-			if (filelist_today.Length > 0) noJob = true;
+			bool hasJob = false;
+			// hasJob is true when any task exists today or in the next 14 days; only then is the
+			// user asked to confirm closing.
+			if (filelist_today.Length > 0) hasJob = true;
 
 			// Checks the 14 days after today.
 			for (int i = 0; i < 14; i++)
 			{
-				onWeekLater = onWeekLater.AddDays(1);
-				if (taskctrl.GetFiles(onWeekLater.ToString("yyyyMMdd")).Length > 0)
-					noJob = true;
+				nextDay = nextDay.AddDays(1);
+				if (taskctrl.GetFiles(nextDay.ToString("yyyyMMdd")).Length > 0)
+					hasJob = true;
 			}
 
-			if (!noJob)
+			if (!hasJob)
 				return;
 
 			if (MessageBox.Show("設定した時刻にソフトが起動していない場合、予定は実行されません。\n終了してよろしいでしょうか？", "終了確認", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)

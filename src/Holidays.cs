@@ -117,7 +117,7 @@ namespace TimerFTP
         {
             int nDayOfWeek = numDayOfWeek(year, month, day);
             // This is the day of the month of the Sunday that starts the same week.
-            int nDayBackup = day - nDayOfWeek;
+            int nSunday = day - nDayOfWeek;
             // Substitute holidays are reported only from 1973-04-12.
             if (((year >= 1973) && (year != 1973 || month >= 4 && (year != 1973 || month != 4 || day >= 12)))) { } else { return ""; }
             if (strHoliday(year, month, day) != "") return "";
@@ -125,15 +125,15 @@ namespace TimerFTP
             {
                 // Before 2007, only a Monday qualifies, and only when the day before it was a
                 // holiday.
-                if (nDayOfWeek == 1 && strHoliday(year, month, nDayBackup) != "") return "振替休日";
+                if (nDayOfWeek == 1 && strHoliday(year, month, nSunday) != "") return "振替休日";
                 return "";
             }
-            if (strHoliday(year, month, nDayBackup) != "")
+            if (strHoliday(year, month, nSunday) != "")
             {
                 // From 2007, a day qualifies when that Sunday was a holiday and every day from it
                 // up to yesterday was also a holiday. For example, a holiday Sunday followed by
                 // holidays on Monday and Tuesday makes Wednesday the substitute.
-                for (int i = nDayBackup; i < day; i++)
+                for (int i = nSunday; i < day; i++)
                 {
                     if (strHoliday(year, month, i) == "") return "";
                 }

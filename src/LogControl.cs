@@ -230,15 +230,15 @@ namespace TimerFTP
             //送信元アドレスと名前を設定
             msg.From = new MailAddress(data[7], "ロボタイマーライト");
             //BCCメール送信先があるか？
-            string data1 = data[3];
+            string bcc = data[3];
 
             // A BCC field of "0" means no BCC and "1" a copy to the own address (field 7); any other
             // value is used as an address.
-            if (data1 == "1")
+            if (bcc == "1")
             {
                 msg.Bcc.Add(new MailAddress(data[7]));
             }
-            else if (data1 != "0") msg.Bcc.Add(new MailAddress(data1));
+            else if (bcc != "0") msg.Bcc.Add(new MailAddress(bcc));
 
             // Both the subject and the body use ISO-2022-JP (code page 50220 for the body). That
             // encoding is 7-bit, which is why the body is sent with SevenBit transfer encoding.

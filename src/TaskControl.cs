@@ -124,12 +124,12 @@ namespace TimerFTP
 
             var _doc = new XmlDocument();
             _doc.Load(_filenameList[0]);
-            string aaa = "";
+            string title = "";
             // The file-level title comes from the first doc element. Files without one give an
             // empty title.
-            if (_doc.GetElementsByTagName("doc").Count > 0) aaa = _doc.GetElementsByTagName("doc")[0]["title"].InnerText;
-            var _doe = _doc.GetElementsByTagName("ope").Count;
-            for (int i = 0; i < _doe; i++)
+            if (_doc.GetElementsByTagName("doc").Count > 0) title = _doc.GetElementsByTagName("doc")[0]["title"].InnerText;
+            var _opeCount = _doc.GetElementsByTagName("ope").Count;
+            for (int i = 0; i < _opeCount; i++)
             {
                 DataRow _dr = _dt.NewRow();
                 for (int j = 0; j < (int)FTP.DATA_COUNT; j++)
@@ -140,7 +140,7 @@ namespace TimerFTP
                     }
                 }
                 // The file-level title replaces any title1 stored in the individual ope element.
-                _dr["title1"] = aaa;
+                _dr["title1"] = title;
                 _dt.Rows.Add(_dr);
             }
             return _dt;
@@ -221,10 +221,10 @@ namespace TimerFTP
         internal void Update_sub(string strDate, string file1,string _memo)
         {
             var _doc = new XmlDocument();
-            string sss = strDate + file1;
-            if (File.Exists(data_directory + sss))
+            string strFile = strDate + file1;
+            if (File.Exists(data_directory + strFile))
             {
-                _doc.Load(data_directory + sss);
+                _doc.Load(data_directory + strFile);
             }
             else
             {
@@ -250,7 +250,7 @@ namespace TimerFTP
                 _memo2.Value = _memo;
                 _title.AppendChild(_memo2);
 
-                _doc.Save(data_directory + sss);
+                _doc.Save(data_directory + strFile);
             }
             catch
             {
